@@ -897,6 +897,10 @@ namespace Ixdalin.Vms.SDK
 		/// </returns>
 		bool Mail(MailProvider provider, string receivers, string subject, string message);
 	}
+	// Interface for sending notifications, by mail and by SMS
+	public  interface ISendManager : ISendMail, ISendSms
+	{
+	}
 	// Interface for sending SMS
 	public  interface ISendSms
 	{
