@@ -82,7 +82,7 @@ namespace Stat4cctv
                             cs[3].Split('=')[0] == "Password" &&
                             cs[4].Split('=')[0] == "Database")
                         {
-                            connectionString = cs[0] + ";" + cs[1] + ";" + cs[2] + ";" + cs[3] + ";" + cs[4] + ";Preload Reader = true;";
+                            connectionString = cs[0] + ";" + cs[1] + ";" + cs[2] + ";" + cs[3] + ";" + cs[4] + ";";
                         }
                     }
 
@@ -389,7 +389,7 @@ namespace Stat4cctv
                 System.Diagnostics.Process.Start(localconfigfilename);
             }
 
-            engineSQL.connectionString = System.IO.File.ReadAllText(localconfigfilename) + ";Preload Reader = true;";
+            engineSQL.connectionString = System.IO.File.ReadAllText(localconfigfilename) + ";";
 
             //ustawienie pliku konfiguracyjnego global i local
             if (System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed)

@@ -45,13 +45,13 @@ namespace Stat4cctv
         private void loadSelectedNote()
         {
             if (LastSelectedRow != -1)
-            this.Notka.Text = grid.Rows[LastSelectedRow].Cells["Notka"].Value.ToString();
+            this.Notka.Text = grid.Rows[LastSelectedRow].Cells["notka"].Value.ToString();
         }
 
         private void loadAwariaSelectedNote()
         {
             if (LastAwariaSelectedRow != -1)
-                this.aAdnotacja.Text = awariegrid.Rows[LastAwariaSelectedRow].Cells["Adnotacja"].Value.ToString();
+                this.aAdnotacja.Text = awariegrid.Rows[LastAwariaSelectedRow].Cells["adnotacja"].Value.ToString();
         }
 
         private void saveSelectedNote()
@@ -66,7 +66,7 @@ namespace Stat4cctv
                     saveNote.Parameters.Add("@id", NpgsqlTypes.NpgsqlDbType.Integer).Value = this.grid.Rows[LastSelectedRow].Cells["id"].Value;
 
                     engineSQL.sql_query(saveNote);
-                    Global.add_log(Global.logged_user_id, "Zmieniono notkę zgłoszenia nr. " + this.grid.Rows[LastSelectedRow].Cells["id"].Value.ToString() + " z: (" + this.grid.Rows[LastSelectedRow].Cells["Notka"].Value.ToString() + ") na: (" + this.Notka.Text + ")");
+                    Global.add_log(Global.logged_user_id, "Zmieniono notkę zgłoszenia nr. " + this.grid.Rows[LastSelectedRow].Cells["id"].Value.ToString() + " z: (" + this.grid.Rows[LastSelectedRow].Cells["notka"].Value.ToString() + ") na: (" + this.Notka.Text + ")");
                     this.fillGrid();
                 }
                 catch(NpgsqlException ex)
@@ -88,7 +88,7 @@ namespace Stat4cctv
                     saveNote.Parameters.Add("@id", NpgsqlTypes.NpgsqlDbType.Integer).Value = this.awariegrid.Rows[LastAwariaSelectedRow].Cells["id"].Value;
 
                     engineSQL.sql_query(saveNote);
-                    Global.add_log(Global.logged_user_id, "Zmieniono adnotację awarii nr. " + this.awariegrid.Rows[LastAwariaSelectedRow].Cells["id"].Value.ToString() + " z: (" + this.awariegrid.Rows[LastAwariaSelectedRow].Cells["Adnotacja"].Value.ToString() + ") na: (" + this.aAdnotacja.Text + ")");
+                    Global.add_log(Global.logged_user_id, "Zmieniono adnotację awarii nr. " + this.awariegrid.Rows[LastAwariaSelectedRow].Cells["id"].Value.ToString() + " z: (" + this.awariegrid.Rows[LastAwariaSelectedRow].Cells["adnotacja"].Value.ToString() + ") na: (" + this.aAdnotacja.Text + ")");
                     this.fillAwarieGrid();
                 }
             }

@@ -1,15 +1,15 @@
 using System;
-using Ixdalin.Vms.SDK.Utils;
 using System.Collections.Generic;
 using System.Net.Mail;
 using System.Windows.Forms;
-using Ixdalin.Vms.SDK.Utils.SecurityContext;
 using Npgsql;
 
 namespace Stat4cctv
 {
     public partial class FormAdmin : Form
     {
+        private Raporty raporty = new Raporty();
+
         public NpgsqlCommand getRaportQuery(int typ)
         {
             string s;
@@ -59,7 +59,7 @@ namespace Stat4cctv
                 if (fCoCheckBox.CheckState == CheckState.Checked && fCo.SelectedIndex != -1)
                     myNonameQuery.Parameters.Add("@co", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)fCo.SelectedValue;
                 if (fKoloryCheckBox.CheckState == CheckState.Checked && fKolory.SelectedIndex != -1)
-                    myNonameQuery.Parameters.Add("@kolor", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)fKolory.SelectedValue;
+                    myNonameQuery.Parameters.Add("@kolor", NpgsqlTypes.NpgsqlDbType.Integer).Value = (fKolory.SelectedItem as Kolor).id;
 
                 return myNonameQuery;
             }
@@ -379,7 +379,7 @@ namespace Stat4cctv
                 " and a." + aField2.Text + aComparer2.Text + " '" + aDate2.Value.ToString("yyyy-MM-dd HH:mm:ss") + "'" : "");
                 s += " group by a.id, o.login, a.data_zgloszenia, a.data_awarii, t.nazwa, a.opis, a.adnotacja  order by a.data_zgloszenia desc;";
 
-                using (NpgsqlCommand myNonameQuery = new NpgsqlCommand(s))
+                NpgsqlCommand myNonameQuery = new NpgsqlCommand(s);
                 {
                     myNonameQuery.Parameters.Add("@uwagi", NpgsqlTypes.NpgsqlDbType.Varchar).Value = aUwagi.Text;
                     myNonameQuery.Parameters.Add("@oID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieOperatorBox.SelectedValue;

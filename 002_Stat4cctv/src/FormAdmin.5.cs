@@ -574,7 +574,7 @@ namespace Stat4cctv
                     // Uses the tag-viewer server address but the general BVMS login and password
                     // from Global.
                     RemoteClientApi bvmsRemote = new RemoteClientApi(Global.tagiBvmsServer, Global.bvmsLogin, Global.bvmsPassword);
-                    Camera camera = bvmsRemote.CameraManager.GetCameraByLogicalNumber(int.Parse(tagigrid.SelectedRows[0].Cells["Kamera"].Value.ToString()));
+                    Camera camera = bvmsRemote.CameraManager.GetCameraByLogicalNumber(int.Parse(tagigrid.SelectedRows[0].Cells["kamera"].Value.ToString()));
                     if (bvmsRemote.ApplicationManager.IsInLiveMode())
                         bvmsRemote.ApplicationManager.SwitchToPlayback();
                     Thread.Sleep(2000);
@@ -588,7 +588,7 @@ namespace Stat4cctv
                     }
                     // Same load-then-seek sequence as the main grid. The time comes from the tag
                     // row's Datatagowania cell.
-                    bvmsRemote.TimelineManager.SetCurrentPosition(DateTime.Parse(tagigrid.SelectedRows[0].Cells["Datatagowania"].Value.ToString()));
+                    bvmsRemote.TimelineManager.SetCurrentPosition(DateTime.Parse(tagigrid.SelectedRows[0].Cells["datatagowania"].Value.ToString()));
                 }
                 catch (Exception)
                 {

@@ -10,11 +10,6 @@ namespace Stat4cctv
     public partial class FormAdmin : Form
     {
         /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
         /// These flags stay false until the matching setTab method has filled its combo boxes and
         /// date pickers. Until then the fill methods return without querying, so change events
         /// raised while controls are being populated do not run a query on half-set filters.
@@ -186,20 +181,20 @@ namespace Stat4cctv
                     awariegrid.DataSource = ds.Tables[0];
 
                     awariegrid.Columns["id"].Visible = false;
-                    awariegrid.Columns["Operator"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                    awariegrid.Columns["Operator"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                    awariegrid.Columns["Operator"].Width = 70;
+                    awariegrid.Columns["operator"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                    awariegrid.Columns["operator"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                    awariegrid.Columns["operator"].Width = 70;
                     awariegrid.Columns["Data zgłoszenia"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     awariegrid.Columns["Data zgłoszenia"].Width = 120;
                     awariegrid.Columns["Data zgłoszenia"].DefaultCellStyle.Format = "yyyy.MM.dd - HH:mm:ss";
                     awariegrid.Columns["Data awarii"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     awariegrid.Columns["Data awarii"].Width = 120;
                     awariegrid.Columns["Data awarii"].DefaultCellStyle.Format = "yyyy.MM.dd - HH:mm:ss";
-                    awariegrid.Columns["Kamery"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-                    awariegrid.Columns["Kamery"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                    awariegrid.Columns["kamery"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                    awariegrid.Columns["kamery"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     awariegrid.Columns["Typ awarii"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     awariegrid.Columns["Typ awarii"].Width = 170;
-                    awariegrid.Columns["Uwagi"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                    awariegrid.Columns["uwagi"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
                     if (LastAwariaSelectedRow > awariegrid.Rows.Count - 1)
                     {
@@ -255,15 +250,15 @@ namespace Stat4cctv
                     tagigrid.DataSource = ds.Tables[0];
 
                     tagigrid.Columns["id"].Visible = false;
-                    tagigrid.Columns["Operator"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                    tagigrid.Columns["Operator"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                    tagigrid.Columns["Operator"].Width = 70;
-                    tagigrid.Columns["Datatagowania"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                    tagigrid.Columns["Datatagowania"].Width = 120;
-                    tagigrid.Columns["Datatagowania"].DefaultCellStyle.Format = "yyyy.MM.dd - HH:mm:ss";
-                    tagigrid.Columns["Kamera"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-                    tagigrid.Columns["Kamera"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;                    
-                    tagigrid.Columns["Komentarz"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                    tagigrid.Columns["operator"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                    tagigrid.Columns["operator"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                    tagigrid.Columns["operator"].Width = 70;
+                    tagigrid.Columns["datatagowania"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                    tagigrid.Columns["datatagowania"].Width = 120;
+                    tagigrid.Columns["datatagowania"].DefaultCellStyle.Format = "yyyy.MM.dd - HH:mm:ss";
+                    tagigrid.Columns["kamera"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                    tagigrid.Columns["kamera"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;                    
+                    tagigrid.Columns["komentarz"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
                     // The selection is restored by position, as in fillGrid. If that position no
                     // longer exists, both the selection and the scroll are reset.
@@ -316,13 +311,13 @@ namespace Stat4cctv
                     {
                         rejestrGrid.Columns["id"].Visible = false;
 
-                        rejestrGrid.Columns["Operator"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                        rejestrGrid.Columns["Operator"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                        rejestrGrid.Columns["Operator"].Width = 70;
+                        rejestrGrid.Columns["operator"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                        rejestrGrid.Columns["operator"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                        rejestrGrid.Columns["operator"].Width = 70;
 
-                        rejestrGrid.Columns["Data"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                        rejestrGrid.Columns["Data"].Width = 120;
-                        rejestrGrid.Columns["Data"].DefaultCellStyle.Format = "yyyy.MM.dd - HH:mm:ss";
+                        rejestrGrid.Columns["data"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                        rejestrGrid.Columns["data"].Width = 120;
+                        rejestrGrid.Columns["data"].DefaultCellStyle.Format = "yyyy.MM.dd - HH:mm:ss";
 
                         rejestrGrid.Columns["Treść"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                     }
@@ -406,15 +401,15 @@ namespace Stat4cctv
 
                     // Column settings are applied only when rows came back.
                     if (grid.Rows.Count > 0) {
-                        grid.Columns["hKolorR"].Visible = false;
-                        grid.Columns["hKolorG"].Visible = false;
-                        grid.Columns["hKolorB"].Visible = false;
+                        grid.Columns["hkolorr"].Visible = false;
+                        grid.Columns["hkolorg"].Visible = false;
+                        grid.Columns["hkolorb"].Visible = false;
                         grid.Columns["id"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                         grid.Columns["id"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                        grid.Columns["Chronione"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-                        grid.Columns["Chronione"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                        grid.Columns["Operator"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-                        grid.Columns["Operator"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                        grid.Columns["chronione"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                        grid.Columns["chronione"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                        grid.Columns["operator"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                        grid.Columns["operator"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         grid.Columns["Data zdarzenia"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         grid.Columns["Data zdarzenia"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                         grid.Columns["Data zdarzenia"].DefaultCellStyle.Format = "yyyy.MM.dd - HH:mm:ss";
@@ -426,14 +421,14 @@ namespace Stat4cctv
                         grid.Columns["Data wprowadzenia"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                         grid.Columns["Data wprowadzenia"].DefaultCellStyle.Format = "yyyy.MM.dd - HH:mm:ss";
                         grid.Columns["Data wprowadzenia"].Width = 120;
-                        grid.Columns["Komentarze"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                        grid.Columns["Komentarze"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                        grid.Columns["Komentarze"].Width = 80;
+                        grid.Columns["komentarze"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                        grid.Columns["komentarze"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                        grid.Columns["komentarze"].Width = 80;
                         grid.Columns["Kamera główna"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                         grid.Columns["Kamera główna"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         grid.Columns["Kamera główna"].Width = 50;
-                        grid.Columns["Kamery"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-                        grid.Columns["Kamery"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                        grid.Columns["kamery"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                        grid.Columns["kamery"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         grid.Columns["Komu zgłoszono"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                         grid.Columns["Komu zgłoszono"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     }
@@ -474,9 +469,9 @@ namespace Stat4cctv
         {
             foreach (DataGridViewRow dr in grid.Rows)
             {
-                dr.DefaultCellStyle.BackColor = Color.FromArgb(int.Parse(dr.Cells["hKolorR"].Value.ToString()),
-                        int.Parse(dr.Cells["hKolorG"].Value.ToString()),
-                        int.Parse(dr.Cells["hKolorB"].Value.ToString()));
+                dr.DefaultCellStyle.BackColor = Color.FromArgb(int.Parse(dr.Cells["hkolorr"].Value.ToString()),
+                        int.Parse(dr.Cells["hkolorg"].Value.ToString()),
+                        int.Parse(dr.Cells["hkolorb"].Value.ToString()));
             }
         }
 

@@ -115,12 +115,12 @@ namespace Stat4cctv
                     else
                         MessageBox.Show("Nie poprawnie skonfigurowane połączenie do bazy danych. \nKliknij przycisk 'Konf' i ustaw połączenie.", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
+                    if (z != null)
+                        z.Close();
+
                     // tutaj sprawdzanie czy jest ldap, wtedy zaraz wykona się logowanie
                     if (Global.ldap) 
                         button1.PerformClick();
-
-                    if (z != null)
-                        z.Close();
                 }
             }
             catch (NpgsqlException)

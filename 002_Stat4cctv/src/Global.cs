@@ -475,12 +475,12 @@ namespace Stat4cctv
                 DG.Columns["id"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                 DG.Columns["id"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 DG.Columns["id"].Width = 30;
-                DG.Columns["Data"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-                DG.Columns["Data"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                DG.Columns["Data"].DefaultCellStyle.Format = "dd.MM.yyyy (HH:mm)";
-                DG.Columns["OsmId"].Visible = false;
-                DG.Columns["Osm"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                DG.Columns["Osm"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                DG.Columns["data"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+                DG.Columns["data"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                DG.Columns["data"].DefaultCellStyle.Format = "dd.MM.yyyy (HH:mm)";
+                DG.Columns["osmid"].Visible = false;
+                DG.Columns["osm"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                DG.Columns["osm"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                 DG.Columns["Przekazanie informacji"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 DG.Columns["Przekazanie informacji"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
 
@@ -516,12 +516,12 @@ namespace Stat4cctv
             if (ds != null)
             {
                 DG.DataSource = ds.Tables[0];
-                DG.Columns["Data"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                DG.Columns["Data"].Width = 130;
-                DG.Columns["Data"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                DG.Columns["Data"].DefaultCellStyle.Format = "dd.MM.yyyy (HH:mm)";
-                DG.Columns["Autor"].Width = 110;
-                DG.Columns["Autor"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                DG.Columns["data"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                DG.Columns["data"].Width = 130;
+                DG.Columns["data"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                DG.Columns["data"].DefaultCellStyle.Format = "dd.MM.yyyy (HH:mm)";
+                DG.Columns["autor"].Width = 110;
+                DG.Columns["autor"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             }
             else
                 MessageBox.Show("Nie udało sie odczytać wiadomości!", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Error);

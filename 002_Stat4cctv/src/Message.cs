@@ -186,12 +186,12 @@ namespace Stat4cctv
             grid.Columns["Data wysłania"].Width = 70;
             // Display format only; the column keeps the DateTime value.
             grid.Columns["Data wysłania"].DefaultCellStyle.Format = "yyyy.MM.dd HH:mm:ss";
-            grid.Columns["Nadawca"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            grid.Columns["Nadawca"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            grid.Columns["Nadawca"].Width = 110;
-            grid.Columns["Odbiorca"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            grid.Columns["Odbiorca"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            grid.Columns["Odbiorca"].Width = 110;
+            grid.Columns["nadawca"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            grid.Columns["nadawca"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            grid.Columns["nadawca"].Width = 110;
+            grid.Columns["odbiorca"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            grid.Columns["odbiorca"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            grid.Columns["odbiorca"].Width = 110;
         }
 
         /// <summary>
@@ -220,12 +220,12 @@ namespace Stat4cctv
             grid.Columns["Data wysłania"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             grid.Columns["Data wysłania"].Width = 70;
             grid.Columns["Data wysłania"].DefaultCellStyle.Format = "yyyy.MM.dd HH:mm:ss";
-            grid.Columns["Nadawca"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            grid.Columns["Nadawca"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            grid.Columns["Nadawca"].Width = 110;
-            grid.Columns["Odbiorca"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            grid.Columns["Odbiorca"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            grid.Columns["Odbiorca"].Width = 110;
+            grid.Columns["nadawca"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            grid.Columns["nadawca"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            grid.Columns["nadawca"].Width = 110;
+            grid.Columns["odbiorca"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            grid.Columns["odbiorca"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            grid.Columns["odbiorca"].Width = 110;
         }
 
         /// <summary>
@@ -254,12 +254,12 @@ namespace Stat4cctv
             grid.Columns["Data wysłania"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             grid.Columns["Data wysłania"].Width = 70;
             grid.Columns["Data wysłania"].DefaultCellStyle.Format = "yyyy.MM.dd HH:mm:ss";
-            grid.Columns["Nadawca"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            grid.Columns["Nadawca"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            grid.Columns["Nadawca"].Width = 110;
-            grid.Columns["Odbiorca"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            grid.Columns["Odbiorca"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            grid.Columns["Odbiorca"].Width = 110;
+            grid.Columns["nadawca"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            grid.Columns["nadawca"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            grid.Columns["nadawca"].Width = 110;
+            grid.Columns["odbiorca"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            grid.Columns["odbiorca"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            grid.Columns["odbiorca"].Width = 110;
         }
 
         /// <summary>
@@ -366,9 +366,10 @@ namespace Stat4cctv
                             Global.logged_user_id.ToString() + ", " +
                             odbiorcaId.ToString() + ", " +
                             "@tresc, " + odbiorcaId.ToString() + ");";
-                    // Reuses the command and its @tresc parameter; only the owner in the text
-                    // changes.
-                    command.CommandText = query;
+                    // sql_query disposed the first command, so this copy gets its own, with the
+                    // same @tresc parameter; only the owner in the text changes.
+                    command = new NpgsqlCommand(query);
+                    command.Parameters.Add("@tresc", NpgsqlTypes.NpgsqlDbType.Varchar).Value = tresc;
                     engineSQL.sql_query(command);
                 }
             }
