@@ -552,8 +552,11 @@ namespace Stat4cctv {
             this.tabs.Controls.Add(this.tabPage6);
             this.tabs.Controls.Add(this.tabPage10);
             this.tabs.Controls.Add(this.tabPage11);
+            this.tabs.Multiline = true;
             this.tabs.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabs.Location = new System.Drawing.Point(0, 0);
             this.tabs.Name = "tabs";
+            this.tabs.Size = new System.Drawing.Size(1008, 690);
             this.tabs.TabIndex = 0;
             this.tabs.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabs_Selected);
             this.tabs.SelectedIndex = 0;
@@ -568,7 +571,9 @@ namespace Stat4cctv {
             this.tabPage1.Controls.Add(this.splitContainer1);
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage1.UseVisualStyleBackColor = true;
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Size = new System.Drawing.Size(1000, 664);
             this.tabPage1.TabIndex = 0;
             this.tabPage1.Text = "Zgłoszenia";
             // 
@@ -604,7 +609,9 @@ namespace Stat4cctv {
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer1.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitContainer1.Location = new System.Drawing.Point(3, 3);
             this.splitContainer1.Name = "splitContainer1";
+            this.splitContainer1.Size = new System.Drawing.Size(994, 658);
             this.splitContainer1.SplitterDistance = 125;
             this.splitContainer1.TabIndex = 0;
             // 
@@ -914,7 +921,9 @@ namespace Stat4cctv {
             this.splitContainer4.Panel2.Controls.Add(this.button2);
             this.splitContainer4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer4.Orientation = System.Windows.Forms.Orientation.Vertical;
+            this.splitContainer4.Location = new System.Drawing.Point(3, 3);
             this.splitContainer4.Name = "splitContainer4";
+            this.splitContainer4.Size = new System.Drawing.Size(994, 658);
             this.splitContainer4.SplitterDistance = 700;
             this.splitContainer4.TabIndex = 0;
             // 
@@ -995,7 +1004,9 @@ namespace Stat4cctv {
             this.tabPage7.Controls.Add(this.splitContainer2);
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage7.UseVisualStyleBackColor = true;
+            this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
+            this.tabPage7.Size = new System.Drawing.Size(1000, 664);
             this.tabPage7.TabIndex = 1;
             this.tabPage7.Text = "Awarie";
             // 
@@ -1026,7 +1037,9 @@ namespace Stat4cctv {
             this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer2.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer2.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitContainer2.Location = new System.Drawing.Point(3, 3);
             this.splitContainer2.Name = "splitContainer2";
+            this.splitContainer2.Size = new System.Drawing.Size(994, 658);
             this.splitContainer2.SplitterDistance = 100;
             this.splitContainer2.TabIndex = 0;
             // 
@@ -1281,7 +1294,9 @@ namespace Stat4cctv {
             this.tabPage8.Controls.Add(this.splitContainer3);
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage8.UseVisualStyleBackColor = true;
+            this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
+            this.tabPage8.Size = new System.Drawing.Size(1000, 664);
             this.tabPage8.TabIndex = 2;
             this.tabPage8.Text = "Rejestr";
             // 
@@ -1304,7 +1319,9 @@ namespace Stat4cctv {
             this.splitContainer3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer3.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer3.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitContainer3.Location = new System.Drawing.Point(3, 3);
             this.splitContainer3.Name = "splitContainer3";
+            this.splitContainer3.Size = new System.Drawing.Size(994, 658);
             this.splitContainer3.SplitterDistance = 70;
             this.splitContainer3.TabIndex = 0;
             // 
@@ -1466,7 +1483,9 @@ namespace Stat4cctv {
             this.tabPage12.Controls.Add(this.splitContainer5);
             this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage12.UseVisualStyleBackColor = true;
+            this.tabPage12.Location = new System.Drawing.Point(4, 22);
             this.tabPage12.Name = "tabPage12";
+            this.tabPage12.Size = new System.Drawing.Size(1000, 664);
             this.tabPage12.TabIndex = 3;
             this.tabPage12.Text = "Tagi nagrań";
             // 
@@ -1490,7 +1509,9 @@ namespace Stat4cctv {
             this.splitContainer5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer5.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer5.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitContainer5.Location = new System.Drawing.Point(3, 3);
             this.splitContainer5.Name = "splitContainer5";
+            this.splitContainer5.Size = new System.Drawing.Size(994, 658);
             this.splitContainer5.SplitterDistance = 70;
             this.splitContainer5.TabIndex = 0;
             // 
@@ -1672,7 +1693,9 @@ namespace Stat4cctv {
             this.tabPage2.Controls.Add(this.button28);
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage2.UseVisualStyleBackColor = true;
+            this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Size = new System.Drawing.Size(1000, 664);
             this.tabPage2.TabIndex = 4;
             this.tabPage2.Text = "Edycja kamer";
             // 
@@ -1816,7 +1839,9 @@ namespace Stat4cctv {
             this.tabPage3.Controls.Add(this.groupBox2);
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage3.UseVisualStyleBackColor = true;
+            this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
+            this.tabPage3.Size = new System.Drawing.Size(1000, 664);
             this.tabPage3.TabIndex = 5;
             this.tabPage3.Text = "Edycja operatorów";
             // 
@@ -2011,7 +2036,9 @@ namespace Stat4cctv {
             this.tabPage4.Controls.Add(this.groupBox3);
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage4.UseVisualStyleBackColor = true;
+            this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Size = new System.Drawing.Size(1000, 664);
             this.tabPage4.TabIndex = 6;
             this.tabPage4.Text = "Edycja komu zgłoszono";
             // 
@@ -2137,7 +2164,9 @@ namespace Stat4cctv {
             this.tabPage5.Controls.Add(this.tableLayoutPanel2);
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage5.UseVisualStyleBackColor = true;
+            this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
+            this.tabPage5.Size = new System.Drawing.Size(1000, 664);
             this.tabPage5.TabIndex = 7;
             this.tabPage5.Text = "Edycja co zgłoszono";
             // 
@@ -2344,7 +2373,9 @@ namespace Stat4cctv {
             this.tabPage9.Controls.Add(this.groupBox7);
             this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage9.UseVisualStyleBackColor = true;
+            this.tabPage9.Location = new System.Drawing.Point(4, 22);
             this.tabPage9.Name = "tabPage9";
+            this.tabPage9.Size = new System.Drawing.Size(1000, 664);
             this.tabPage9.TabIndex = 8;
             this.tabPage9.Text = "Edycja typów awarii";
             // 
@@ -2431,7 +2462,9 @@ namespace Stat4cctv {
             this.tabPage6.Controls.Add(this.tableLayoutPanel1);
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage6.UseVisualStyleBackColor = true;
+            this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
+            this.tabPage6.Size = new System.Drawing.Size(1000, 664);
             this.tabPage6.TabIndex = 9;
             this.tabPage6.Text = "Raporty";
             // 
@@ -2672,7 +2705,9 @@ namespace Stat4cctv {
             this.tabPage10.Controls.Add(this.groupBox8);
             this.tabPage10.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage10.UseVisualStyleBackColor = true;
+            this.tabPage10.Location = new System.Drawing.Point(4, 22);
             this.tabPage10.Name = "tabPage10";
+            this.tabPage10.Size = new System.Drawing.Size(1000, 664);
             this.tabPage10.TabIndex = 10;
             this.tabPage10.Text = "Data zamknięcia";
             // 
@@ -2780,7 +2815,9 @@ namespace Stat4cctv {
             this.tabPage11.Controls.Add(this.label51);
             this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage11.UseVisualStyleBackColor = true;
+            this.tabPage11.Location = new System.Drawing.Point(4, 22);
             this.tabPage11.Name = "tabPage11";
+            this.tabPage11.Size = new System.Drawing.Size(1000, 664);
             this.tabPage11.TabIndex = 11;
             this.tabPage11.Text = "Ustawienia";
             // 
@@ -2814,7 +2851,7 @@ namespace Stat4cctv {
             // 
             // cBlockTime
             // 
-            this.cBlockTime.Location = new System.Drawing.Point(330, 63);
+            this.cBlockTime.Location = new System.Drawing.Point(370, 63);
             this.cBlockTime.Maximum = new decimal(new int[] {
             1440,
             0,
@@ -2830,7 +2867,7 @@ namespace Stat4cctv {
             // 
             this.btnBlockTimeSave.UseVisualStyleBackColor = true;
             this.btnBlockTimeSave.Enabled = false;
-            this.btnBlockTimeSave.Location = new System.Drawing.Point(400, 61);
+            this.btnBlockTimeSave.Location = new System.Drawing.Point(440, 61);
             this.btnBlockTimeSave.Name = "btnBlockTimeSave";
             this.btnBlockTimeSave.Size = new System.Drawing.Size(80, 25);
             this.btnBlockTimeSave.TabIndex = 4;
@@ -3005,13 +3042,13 @@ namespace Stat4cctv {
             // 
             // FormAdmin
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1008, 690);
             this.Controls.Add(this.tabs);
-            this.MinimumSize = new System.Drawing.Size(1024, 728);
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Name = "FormAdmin";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Location = new System.Drawing.Point(0, 0);
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Stat4cctv - Administracja";
             this.Load += new System.EventHandler(this.FormAdmin_Load);
             ((System.ComponentModel.ISupportInitialize)(this.cBlockTime)).EndInit();
