@@ -209,9 +209,9 @@ namespace Stat4cctv
                         editOperator.Parameters.Add("@nr", NpgsqlTypes.NpgsqlDbType.Integer).Value = this.nrOperatora.Value;
                         editOperator.Parameters.Add("@login", NpgsqlTypes.NpgsqlDbType.Varchar).Value = this.loginOperatora.Text;
                         editOperator.Parameters.Add("@nazwa", NpgsqlTypes.NpgsqlDbType.Varchar).Value = this.nazwaOperatora.Text;
-                        editOperator.Parameters.Add("@koniecznaZmianaHasla", NpgsqlTypes.NpgsqlDbType.Integer).Value = ((int)this.koniecznoscZmianyHaslaOperatora.CheckState).ToString();
+                        editOperator.Parameters.Add("@koniecznaZmianaHasla", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)this.koniecznoscZmianyHaslaOperatora.CheckState;
                         editOperator.Parameters.Add("@adminValue", NpgsqlTypes.NpgsqlDbType.Integer).Value = adminValue;
-                        editOperator.Parameters.Add("@ukryty", NpgsqlTypes.NpgsqlDbType.Integer).Value = ((int)this.ukrytyOperator.CheckState).ToString();
+                        editOperator.Parameters.Add("@ukryty", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)this.ukrytyOperator.CheckState;
                         editOperator.Parameters.Add("@id", NpgsqlTypes.NpgsqlDbType.Integer).Value = (listaOperatorow.SelectedItem as COperator).id;
                         engineSQL.sql_query(editOperator);
                         Global.add_log(Global.logged_user_id, "Modyfikacja operatora nr. " + (listaOperatorow.SelectedItem as COperator).nr
