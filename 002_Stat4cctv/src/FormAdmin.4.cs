@@ -380,14 +380,12 @@ namespace Stat4cctv
                 s += " group by a.id, o.login, a.data_zgloszenia, a.data_awarii, t.nazwa, a.opis, a.adnotacja  order by a.data_zgloszenia desc;";
 
                 NpgsqlCommand myNonameQuery = new NpgsqlCommand(s);
-                {
-                    myNonameQuery.Parameters.Add("@uwagi", NpgsqlTypes.NpgsqlDbType.Varchar).Value = aUwagi.Text;
-                    myNonameQuery.Parameters.Add("@oID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieOperatorBox.SelectedValue;
-                    myNonameQuery.Parameters.Add("@kID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieKameraBox.SelectedValue;
-                    myNonameQuery.Parameters.Add("@tID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieTypBox.SelectedValue;
+                myNonameQuery.Parameters.Add("@uwagi", NpgsqlTypes.NpgsqlDbType.Varchar).Value = aUwagi.Text;
+                myNonameQuery.Parameters.Add("@oID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieOperatorBox.SelectedValue;
+                myNonameQuery.Parameters.Add("@kID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieKameraBox.SelectedValue;
+                myNonameQuery.Parameters.Add("@tID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieTypBox.SelectedValue;
 
-                    return myNonameQuery;
-                }
+                return myNonameQuery;
             }
                
 
