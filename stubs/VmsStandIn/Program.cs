@@ -47,7 +47,7 @@ namespace VmsStandIn
             properties["port"] = port;
             ChannelServices.RegisterChannel(new GenuineTcpChannel(properties, null, null), false);
 
-            Vms vms = new Vms(port, File.ReadAllLines(files[0]), File.ReadAllLines(files[1]));
+            Vms vms = new Vms(File.ReadAllLines(files[0]), File.ReadAllLines(files[1]));
             RemotingServices.Marshal(new ServiceBouncer(vms), "ServiceBouncerService.rem");
             RemotingServices.Marshal(new ServerAddress(port), "IServerAddress");
             RemotingServices.Marshal(vms.Content, "IContentManager");
@@ -102,7 +102,6 @@ namespace VmsStandIn
     internal class Vms
     {
         public readonly Guid ServerId = Guid.NewGuid();
-        public readonly int Port;
         public readonly List<KeyValuePair<int, string>> Cameras = new List<KeyValuePair<int, string>>();
         public readonly List<Camera> Handles = new List<Camera>();
         public readonly Dictionary<string, string> Users = new Dictionary<string, string>();
@@ -112,9 +111,8 @@ namespace VmsStandIn
         public readonly ApplicationManager Application = new ApplicationManager();
         public readonly TimelineManager Timeline = new TimelineManager();
 
-        public Vms(int port, string[] cameraLines, string[] userLines)
+        public Vms(string[] cameraLines, string[] userLines)
         {
-            Port = port;
             foreach (string line in cameraLines.Select(l => l.Trim()).Where(l => l.Length > 0))
             {
                 int space = line.IndexOf(' ');
@@ -455,13 +453,7 @@ namespace VmsStandIn
                 return panes.TryGetValue(Key(pane), out camera) ? camera : null;
         }
 
-        public void CloseImagePane(ImagePane pane)
-        {
-            lock (panes)
-                panes.Remove(Key(pane));
-            Program.Log("CloseImagePane {0}", Key(pane));
-        }
-
+        public void CloseImagePane(ImagePane pane) { throw Program.NotSupported(); }
         public ImagePane GetSelectedImagePane() { throw Program.NotSupported(); }
         public ImagePane GetNextFreePlaybackImagePane() { throw Program.NotSupported(); }
         public ImagePane GetNextFreeLiveImagePane() { throw Program.NotSupported(); }
