@@ -27,6 +27,8 @@ namespace Stat4cctv
         {
             try
             {
+                if (dbConnection == null)
+                    dbConnection = new NpgsqlConnection();
                 if (dbConnection.State == ConnectionState.Open)
                     dbConnection.Close();
 
@@ -131,6 +133,8 @@ namespace Stat4cctv
 
         public static void free_conn()
         {
+            if (dbConnection != null)
+                dbConnection.Close();
             engineSQL.connectionString = "";
         }
 
@@ -389,7 +393,7 @@ namespace Stat4cctv
                 System.Diagnostics.Process.Start(localconfigfilename);
             }
 
-            engineSQL.connectionString = System.IO.File.ReadAllText(localconfigfilename) + ";";
+            engineSQL.connectionString = System.IO.File.ReadAllText(localconfigfilename).TrimEnd(';') + ";";
 
             //ustawienie pliku konfiguracyjnego global i local
             if (System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed)

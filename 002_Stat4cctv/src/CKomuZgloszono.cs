@@ -48,7 +48,8 @@ namespace Stat4cctv
                             LB.Items.Add(new CKomuZgloszono(reader.GetInt32(reader.GetOrdinal("id")), reader.GetString(reader.GetOrdinal("nazwa")), reader.GetString(reader.GetOrdinal("nazwa_pelna")), reader.GetInt32(reader.GetOrdinal("kolejnosc")), reader.GetInt32(reader.GetOrdinal("ukryty"))));
                         }
 
-                reader.Close();
+                if (reader != null)
+                    reader.Close();
             } 
         }
 
@@ -68,7 +69,8 @@ namespace Stat4cctv
                 for (int i = 0; i < LB.Items.Count; i++)
                     LB.SetItemCheckState(i, CheckState.Checked);
 
-                reader.Close();
+                if (reader != null)
+                    reader.Close();
             } 
         }
         #endregion

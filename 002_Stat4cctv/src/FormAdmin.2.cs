@@ -187,7 +187,7 @@ namespace Stat4cctv
                 //sprawdzanie czy admin
                 int adminValue = 0;
                 if(cbAdmin.Checked) adminValue = 1;
-                if (Global.logged_user_id == (listaOperatorow.SelectedItem as COperator).id && Global.superAdmin == true)
+                if ((listaOperatorow.SelectedItem as COperator).superUser && Global.superAdmin == true)
                 {
                     adminValue = 2;
                 }
@@ -407,17 +407,23 @@ namespace Stat4cctv
         {
             Global.sprawdzCzySprawdzicTozsamosc();
 
+            byte[] randomBytes = new byte[9];
+            using (System.Security.Cryptography.RNGCryptoServiceProvider rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
+                rng.GetBytes(randomBytes);
+            String newPass = Convert.ToBase64String(randomBytes);
+
             NpgsqlCommand addOper = new NpgsqlCommand();
             addOper.CommandText = "insert into operator (nr, login, nazwa, haslo, konieczna_zmiana_hasla, ukryty) values ( @nr,  @login,  @nazwa,  @haslo,  @zmianaHasla,  @ukryty);";
             addOper.Parameters.Add("@nr", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)this.nrOperatora.Value;
             addOper.Parameters.Add("@login", NpgsqlTypes.NpgsqlDbType.Varchar).Value = this.loginOperatora.Text;
             addOper.Parameters.Add("@nazwa", NpgsqlTypes.NpgsqlDbType.Varchar).Value = this.nazwaOperatora.Text;
-            addOper.Parameters.Add("@haslo", NpgsqlTypes.NpgsqlDbType.Varchar).Value = "81dc9bdb52d04dc20036dbd8313ed055";
+            addOper.Parameters.Add("@haslo", NpgsqlTypes.NpgsqlDbType.Varchar).Value = Security.GetMd5Hash(Security.MD5Hash, newPass);
             addOper.Parameters.Add("@zmianaHasla", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)this.koniecznoscZmianyHaslaOperatora.CheckState;
             addOper.Parameters.Add("@ukryty", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)this.ukrytyOperator.CheckState;
             try
             {
                 engineSQL.sql_query(addOper);
+                MessageBox.Show("Wygenerowane hasło dla operatora: " + this.loginOperatora.Text + " to: " + newPass);
                 COperator.FillOperatorzyListBox(ref this.listaOperatorow);
                 Global.add_log(Global.logged_user_id, "Dodanie operatora nr. " + this.nrOperatora.Value.ToString()); 
             }
@@ -462,12 +468,12 @@ namespace Stat4cctv
             {
                 if (!(this.listaOperatorow.SelectedItem as COperator).superUser || (this.listaOperatorow.SelectedItem as COperator).id == Global.logged_user_id)
                 {
-                    byte[] randomBytes = new byte[4];
+                    byte[] randomBytes = new byte[9];
                     using (System.Security.Cryptography.RNGCryptoServiceProvider rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
                     {
                         rng.GetBytes(randomBytes);
                     }
-                    String newPass = (BitConverter.ToUInt32(randomBytes, 0) % 9999999).ToString();
+                    String newPass = Convert.ToBase64String(randomBytes);
                     String hash = Security.GetMd5Hash(Security.MD5Hash, newPass);
 
                     try

@@ -72,11 +72,11 @@ namespace Stat4cctv {
                 {
                     // The selected button row is removed by its own id. The category selection
                     // only decides which list gets refilled.
+                    string usuniety = listaKomuZgloszonoDlaCoZgloszono.Text;
                     engineSQL.sql_query("delete from kategorie_ui where id = " + (listaKomuZgloszonoDlaCoZgloszono.SelectedItem as CKategorieUI).id + ";");
                     CKategorieUI.FillKategorieUIListBox(ref listaKomuZgloszonoDlaCoZgloszono,(listaCoZgloszono.SelectedItem as CCoZgloszono).id);
-                    // The log entry is written after the refill and uses the dropdown text, not
-                    // the removed row.
-                    Global.add_log(Global.logged_user_id, "Usunięcie przycisku komu_zgloszono z pozycji co_zgloszono: " + komuZgloszonoDlaCoZgloszono.Text);
+                    // The log entry is written after the refill and names the removed row.
+                    Global.add_log(Global.logged_user_id, "Usunięcie przycisku komu_zgloszono z pozycji co_zgloszono: " + usuniety);
                 }
                 catch (NpgsqlException)
                 {

@@ -381,9 +381,12 @@ namespace Stat4cctv
 
                 NpgsqlCommand myNonameQuery = new NpgsqlCommand(s);
                 myNonameQuery.Parameters.Add("@uwagi", NpgsqlTypes.NpgsqlDbType.Varchar).Value = aUwagi.Text;
-                myNonameQuery.Parameters.Add("@oID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieOperatorBox.SelectedValue;
-                myNonameQuery.Parameters.Add("@kID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieKameraBox.SelectedValue;
-                myNonameQuery.Parameters.Add("@tID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieTypBox.SelectedValue;
+                if (awarieOperatorBox.SelectedIndex != -1)
+                    myNonameQuery.Parameters.Add("@oID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieOperatorBox.SelectedValue;
+                if (awarieKameraBox.SelectedIndex != -1)
+                    myNonameQuery.Parameters.Add("@kID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieKameraBox.SelectedValue;
+                if (awarieTypBox.SelectedIndex != -1)
+                    myNonameQuery.Parameters.Add("@tID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieTypBox.SelectedValue;
 
                 return myNonameQuery;
             }
@@ -399,7 +402,12 @@ namespace Stat4cctv
                  MessageBox.Show("Wybierz typ raportu!", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
                  return;
             }
-                
+
+            if (cbKomuZgloszono.CheckedItems.Count == 0 || cbCoZgloszono.CheckedItems.Count == 0 || kamery.CheckedItems.Count == 0)
+            {
+                MessageBox.Show("Zaznacz przynajmniej jedną pozycję Komu zgłoszono, Co zgłoszono i przynajmniej jedną kamerę", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
 
              raporty.getFileName();
           

@@ -212,7 +212,7 @@ namespace Stat4cctv
 
         private void grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            MessageBox.Show(e.ToString());            
+            MessageBox.Show(e.Exception.Message);            
         }
 
         private void cBvms_CheckedChanged(object sender, EventArgs e)

@@ -2021,7 +2021,7 @@ namespace Stat4cctv {
             this.label7.Location = new System.Drawing.Point(325, 355);
             this.label7.Name = "label7";
             this.label7.TabIndex = 16;
-            this.label7.Text = "Nowy operator dostaje hasło: 1234";
+            this.label7.Text = "Nowy operator dostaje wygenerowane hasło";
             // 
             // label8
             // 

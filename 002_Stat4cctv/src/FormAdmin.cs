@@ -136,8 +136,8 @@ namespace Stat4cctv
             try {
                 if (ZmienneAwariiUstawione)
                 {
-                    // The scroll index is saved before the rebind resets it. On restore, unlike
-                    // the other grids, it is not compared with the new row count.
+                    // The scroll index is saved before the rebind resets it. On restore it is
+                    // compared with the new row count, as in the other grids.
                     LastAwariaScrolledRow = awariegrid.FirstDisplayedScrollingRowIndex;
                     // The camera filter uses k from the LEFT JOIN on awarie_kamery. A fault then
                     // matches if any of its linked cameras matches, and the GROUP BY folds the
@@ -205,7 +205,7 @@ namespace Stat4cctv
                     {
                         awariegrid.Rows[LastAwariaSelectedRow].Selected = true;
                     }
-                    if (awariegrid.SelectedRows.Count == 1 && LastAwariaScrolledRow != -1)
+                    if (awariegrid.SelectedRows.Count == 1 && LastAwariaScrolledRow != -1 && awariegrid.Rows.Count > LastAwariaScrolledRow)
                         awariegrid.FirstDisplayedScrollingRowIndex = LastAwariaScrolledRow;
                 }
             } catch (NpgsqlException ne)

@@ -120,7 +120,7 @@ namespace Stat4cctv
 
                     // tutaj sprawdzanie czy jest ldap, wtedy zaraz wykona się logowanie
                     if (Global.ldap) 
-                        button1.PerformClick();
+                        button1_Click(button1, EventArgs.Empty);
                 }
             }
             catch (NpgsqlException)

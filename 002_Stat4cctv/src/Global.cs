@@ -218,7 +218,8 @@ namespace Stat4cctv
                             if (dr.GetString(dr.GetOrdinal("klucz")) == "block_time")
                                 Global.czasPotwerdzeniaTozsamosci = int.Parse(dr.GetString(dr.GetOrdinal("wartosc")));
                         }
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
             }
         }
         #endregion
@@ -250,10 +251,10 @@ namespace Stat4cctv
                 add_log(logged_user_id, "Próba modyfikacji bądź usunięcia wpisu o id równym #" + id_interwencji +" z datą (" +data_interwencji.ToString("yyyy-MM-dd HH:mm:ss") + "), starszą od daty zamknięcia (" + data_zamkniecia.ToString("yyyy-MM-dd HH:mm:ss") + ")");
             else if(id_interwencji == -1 && !czyCzasZawieraSie)
                 add_log(logged_user_id, "Próba dodania wpisu z datą (" + data_interwencji.ToString("yyyy-MM-dd HH:mm:ss") + "), starszą od daty zamknięcia (" + data_zamkniecia.ToString("yyyy-MM-dd HH:mm:ss") + ")");
-            // The date is overwritten with the closing date on every call, whether or not the
-            // check passed, so callers receive the closing date back through the ref parameter in
-            // both cases.
-            data_interwencji = data_zamkniecia;
+            // When the check fails, the date is overwritten with the closing date, so callers
+            // receive the closing date back through the ref parameter.
+            if (!czyCzasZawieraSie)
+                data_interwencji = data_zamkniecia;
             return czyCzasZawieraSie;
         }
 
@@ -274,7 +275,8 @@ namespace Stat4cctv
                             return dr.GetDateTime(dr.GetOrdinal("data"));
                         }
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
 
                 // With no closing-date row the fallback is 1900-01-01, so every realistic record
                 // date passes the check above.
@@ -414,7 +416,8 @@ namespace Stat4cctv
                                     grid.SetItemChecked(i, true);
                         }
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
             }
         }
         #endregion
@@ -441,7 +444,8 @@ namespace Stat4cctv
                                 ));
                         }
 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
             }
         }
         #endregion

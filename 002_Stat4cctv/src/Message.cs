@@ -351,7 +351,11 @@ namespace Stat4cctv
                             odbiorcaId.ToString() + ", " +
                             "@tresc, " + Global.logged_user_id + ");";
                 command.CommandText = query;
-                engineSQL.sql_query(command);
+                if (!engineSQL.sql_query(command))
+                {
+                    MessageBox.Show("Nie udało się wysłać wiadomości!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 // Compares strings, so "05" and 5 differ; a self-addressed message gets only the
                 // sender copy, because the first insert already stored a row owned by the sender.
@@ -370,7 +374,8 @@ namespace Stat4cctv
                     // same @tresc parameter; only the owner in the text changes.
                     command = new NpgsqlCommand(query);
                     command.Parameters.Add("@tresc", NpgsqlTypes.NpgsqlDbType.Varchar).Value = tresc;
-                    engineSQL.sql_query(command);
+                    if (!engineSQL.sql_query(command))
+                        MessageBox.Show("Nie udało się wysłać wiadomości!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else

@@ -124,7 +124,7 @@ namespace Stat4cctv
                             while (reader.Read())
                             {
                                 // Hash the input.
-                                MD5 md5Hash = MD5.Create();
+                                using (MD5 md5Hash = MD5.Create())
                                 if (VerifyMd5Hash(md5Hash, passwd, reader.GetString(reader.GetOrdinal("haslo"))) == true)
                                 {
                                     md5Hash.Clear();
@@ -163,7 +163,8 @@ namespace Stat4cctv
                             }
                         }
 
-                reader.Close();
+                if (reader != null)
+                    reader.Close();
                 return -1;
             }
              
@@ -180,7 +181,7 @@ namespace Stat4cctv
                         while (reader.Read())
                         {
                             // Hash the input.
-                            MD5 md5Hash = MD5.Create();
+                            using (MD5 md5Hash = MD5.Create())
                             if (VerifyMd5Hash(md5Hash, passwd, reader.GetString(reader.GetOrdinal("haslo"))) == true)
                             {
                                 md5Hash.Clear();
@@ -195,7 +196,8 @@ namespace Stat4cctv
                             }
                         }
 
-                reader.Close();
+                if (reader != null)
+                    reader.Close();
                 return -1;
             }
              

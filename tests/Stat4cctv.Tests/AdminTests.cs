@@ -185,7 +185,9 @@ namespace Stat4cctv.Tests
                 Ui.Get<TextBox>(f, "loginOperatora").Text = "ewa";
                 Ui.Get<TextBox>(f, "nazwaOperatora").Text = "Ewa Nowak";
                 Press(f, "buttonDodajNowegoOperatora");
-                Assert.Equal("81dc9bdb52d04dc20036dbd8313ed055", Db.Scalar("select haslo from operator where login = 'ewa'"));
+                string pierwsze = Ui.Messages.Single(m => m.StartsWith("Wygenerowane hasło dla operatora: ewa to: ")).Split(' ').Last();
+                Assert.True(pierwsze.Length >= 12);
+                Assert.Equal(3, Security.isLoggingForChangePasswordCorrect(3, pierwsze));
 
                 Select(lista, "3 - ewa (Ewa Nowak)");
                 Ui.Get<CheckBox>(f, "cbAdmin").Checked = true;
@@ -195,7 +197,8 @@ namespace Stat4cctv.Tests
 
                 Select(lista, "3 - ewa (Ewa Nowak) [A] (U)");
                 Press(f, "buttonGenerujNoweHaslo");
-                string haslo = Ui.Messages.Single(m => m.StartsWith("Wygenerowane hasło dla operatora: ewa to: ")).Split(' ').Last();
+                string haslo = Ui.Messages.Last(m => m.StartsWith("Wygenerowane hasło dla operatora: ewa to: ")).Split(' ').Last();
+                Assert.True(haslo.Length >= 12 && haslo != pierwsze);
                 Assert.Equal(3, Security.isLoggingForChangePasswordCorrect(3, haslo));
                 Db.Exec("update operator set sid = 'S-1-5-21-1' where id = 3");
                 Select(lista, "3 - ewa (Ewa Nowak) [A] (U)");
@@ -214,6 +217,13 @@ namespace Stat4cctv.Tests
                 Select(lista, "1 - admin (Administrator) [A]");
                 Ui.Get<TextBox>(f, "nazwaOperatora").Text = "Ktoś";
                 Press(f, "buttonZapiszZmianyOperatora");
+
+                Global.superAdmin = true;
+                Db.Exec("insert into operator (nr, login, nazwa, haslo, admin) values (4, 'szef', 'Szef', '', 2)");
+                COperator.FillOperatorzyListBox(ref lista);
+                Select(lista, "4 - szef (Szef) [A]");
+                Ui.Get<TextBox>(f, "nazwaOperatora").Text = "Szef zmiany";
+                Press(f, "buttonZapiszZmianyOperatora");
             });
 
             Assert.Contains("Nie możesz usuwać super administratorów!", Ui.Messages);
@@ -221,6 +231,7 @@ namespace Stat4cctv.Tests
             Assert.Contains("Nie możesz zmieniać ustawień super administratorom!", Ui.Messages);
             Assert.Equal("Administrator", Db.Scalar("select nazwa from operator where id = 1"));
             Assert.Equal(2, Db.Scalar("select admin from operator where id = 1"));
+            Assert.Equal(2, Db.Scalar("select admin from operator where login = 'szef' and nazwa = 'Szef zmiany'"));
         }
 
         [Fact]
@@ -327,6 +338,9 @@ namespace Stat4cctv.Tests
                     Assert.Equal(wiersze[i], podglad.Rows.Count);
                 }
                 Assert.Equal("Kamera 2 bez obrazu", podglad.Rows[0].Cells["Uwagi"].Value);
+                Ui.Get<ComboBox>(f, "awarieKameraBox").SelectedIndex = -1;
+                Press(f, "button16");
+                Assert.Equal(1, podglad.Rows.Count);
 
                 Ui.Get<CheckBox>(f, "fKoloryCheckBox").Checked = true;
                 Ui.Get<ComboBox>(f, "fKolory").SelectedIndex = 0;
@@ -342,12 +356,13 @@ namespace Stat4cctv.Tests
                 for (int i = 0; i < kamery.Items.Count; i++)
                     kamery.SetItemChecked(i, false);
                 Press(f, "button16");
+                Press(f, "button15");
             });
 
             string[] csv = File.ReadAllLines(plik);
             Assert.Equal("Zgłoszenie;Ilość zdarzeń", csv[0]);
             Assert.Equal(new[] { ";1", "Kradzież;1" }, csv.Skip(1).OrderBy(l => l));
-            Assert.Contains("Zaznacz przynajmniej jedną pozycję Komu zgłoszono, Co zgłoszono i przynajmniej jedną kamerę", Ui.Messages);
+            Assert.Equal(2, Ui.Messages.Count(m => m == "Zaznacz przynajmniej jedną pozycję Komu zgłoszono, Co zgłoszono i przynajmniej jedną kamerę"));
             File.Delete(plik);
         }
 

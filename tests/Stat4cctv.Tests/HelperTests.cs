@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Npgsql;
 using Xunit;
 
 namespace Stat4cctv.Tests
@@ -71,15 +73,36 @@ namespace Stat4cctv.Tests
 
             DateTime data = new DateTime(2026, 2, 1);
             Assert.True(Global.czyCzasZawieraSieWDacieZamkniecia(ref data, -1));
-            Assert.Equal(new DateTime(2026, 1, 1), data);
+            Assert.Equal(new DateTime(2026, 2, 1), data);
             data = new DateTime(2025, 12, 1, 8, 0, 0);
             Assert.False(Global.czyCzasZawieraSieWDacieZamkniecia(ref data, -1));
+            Assert.Equal(new DateTime(2026, 1, 1), data);
             data = new DateTime(2026, 1, 1);
             Assert.False(Global.czyCzasZawieraSieWDacieZamkniecia(ref data, 5));
 
             Assert.Equal(1, Db.Count("from rejestr where operator = 1 and tresc = 'Próba dodania wpisu z datą (2025-12-01 08:00:00), starszą od daty zamknięcia (2026-01-01 00:00:00)'"));
             Assert.Equal(1, Db.Count("from rejestr where tresc = 'Próba modyfikacji bądź usunięcia wpisu o id równym #5 z datą (2026-01-01 00:00:00), starszą od daty zamknięcia (2026-01-01 00:00:00)'"));
             Assert.Equal(2, Db.Count("from rejestr where tresc like 'Próba %'"));
+        }
+
+        [Fact]
+        public void H3_HelpersReadNothingWhenTheDatabaseCannotBeReached()
+        {
+            ((NpgsqlConnection)typeof(engineSQL).GetField("dbConnection", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))?.Close();
+            engineSQL.connectionString = "Server=127.0.0.1;Port=1;UserId=postgres;Password=;Database=stat4cctv_test";
+
+            Global.bvms = true;
+            Global.loadUstawienia();
+            Assert.True(Global.bvms);
+            Assert.Equal(new DateTime(1900, 1, 1), Global.get_Data_Zamkniecia());
+            WithControls((grid, lista, combo) =>
+            {
+                CKomuZgloszono.FillKomuZgloszonoListBox(ref lista);
+                ListBox komu = new ListBox();
+                CKomuZgloszono.FillKomuZgloszonoListBox(ref komu);
+                Assert.Empty(lista.Items);
+                Assert.Empty(komu.Items);
+            });
         }
 
         [Fact]

@@ -25,14 +25,14 @@ namespace Ixdalin.Vms.SDK.Internal
         {
             ITicketBasedAuthentication authenticationService = GetObject<ITicketBasedAuthentication>(remoteUri);
             UserCredentials uc = new UserCredentials(username, password);
-            return authenticationService.Authenticate(uc, DecryptTicket(authenticationService.GetTicket(), sdkKey));
+            return authenticationService != null && authenticationService.Authenticate(uc, DecryptTicket(authenticationService.GetTicket(), sdkKey));
         }
 
         
         public static bool IsAuthenticatedSession(string remoteUri)
         {
             ITicketBasedAuthentication authenticationService = GetObject<ITicketBasedAuthentication>(remoteUri);
-            return authenticationService.IsAuthenticatedSession;
+            return authenticationService != null && authenticationService.IsAuthenticatedSession;
         }
 
         public static T GetObject<T>(string remoteUri)
