@@ -13,7 +13,7 @@ namespace Ixdalin.Vms.SDK
     {
         private const int InvocationTimeoutDefault = 15000;
         private const int MaxTimeSpanToReconnectDefault = 5000;
-        private const string SecutrityKeyName = "/BVMS/SES";
+        private const string SecurityKeyName = "/BVMS/SES";
 
         static RemoteServerApi()
         {
@@ -22,8 +22,8 @@ namespace Ixdalin.Vms.SDK
             properties["InvocationTimeout"] = InvocationTimeoutDefault;
             properties["MaxTimeSpanToReconnect"] = MaxTimeSpanToReconnectDefault;
             GenuineTcpChannel channel = new GenuineTcpChannel(properties, null, null);
-            channel.ITransportContext.IKeyStore.SetKey(SecutrityKeyName, new KeyProvider_Basic());
-            channel.ITransportContext.SecuritySessionParameters = new SecuritySessionParameters(SecutrityKeyName,
+            channel.ITransportContext.IKeyStore.SetKey(SecurityKeyName, new KeyProvider_Basic());
+            channel.ITransportContext.SecuritySessionParameters = new SecuritySessionParameters(SecurityKeyName,
                                                                                                           SecuritySessionAttributes.None,
                                                                                                           TimeSpan.MinValue);
             ChannelServices.RegisterChannel(channel, false);

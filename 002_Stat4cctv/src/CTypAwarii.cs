@@ -26,7 +26,7 @@ namespace Stat4cctv
         }
 
         #region STATIC METHODS
-        public static void FillTypAwaiiListBox(ref ListBox LB)
+        public static void FillTypAwariiListBox(ref ListBox LB)
         {
             LB.Items.Clear();
 

@@ -623,7 +623,7 @@ namespace Stat4cctv {
             this.fOperatorCheckBox.Name = "fOperatorCheckBox";
             this.fOperatorCheckBox.TabIndex = 0;
             this.fOperatorCheckBox.Text = "Operator";
-            this.fOperatorCheckBox.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.fOperatorCheckBox.CheckedChanged += new System.EventHandler(this.fOperatorCheckBox_CheckedChanged);
             // 
             // fOperator
             // 
@@ -748,7 +748,7 @@ namespace Stat4cctv {
             this.fANDCheckBox.Name = "fANDCheckBox";
             this.fANDCheckBox.TabIndex = 11;
             this.fANDCheckBox.Text = "oraz";
-            this.fANDCheckBox.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged_1);
+            this.fANDCheckBox.CheckedChanged += new System.EventHandler(this.fANDCheckBox_CheckedChanged);
             // 
             // field2
             // 
@@ -877,7 +877,7 @@ namespace Stat4cctv {
             this.fKolory.Name = "fKolory";
             this.fKolory.Size = new System.Drawing.Size(140, 21);
             this.fKolory.TabIndex = 22;
-            this.fKolory.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.fKolory.SelectedIndexChanged += new System.EventHandler(this.fKolory_SelectedIndexChanged);
             // 
             // fChronione
             // 

@@ -298,7 +298,7 @@ namespace Stat4cctv
             else if (e.TabPage.Text == "Edycja typów awarii")
             {
                 Global.sprawdzCzySprawdzicTozsamosc();
-                CTypAwarii.FillTypAwaiiListBox(ref this.listaTypowAwarii);
+                CTypAwarii.FillTypAwariiListBox(ref this.listaTypowAwarii);
             }
             else if (e.TabPage.Text == "Data zamknięcia")
             {
@@ -516,7 +516,7 @@ namespace Stat4cctv
             this.fillGrid();
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void fKolory_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.fillGrid();
         }

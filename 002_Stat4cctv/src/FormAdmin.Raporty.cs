@@ -46,22 +46,22 @@ namespace Stat4cctv
                         " and z.czy_wazne = 0"))
                   + " group by z.id, o.login, \"Data zdarzenia\", \"Godzina zdarzenia\", co.nazwa, komu.nazwa, z.opis, z.notka order by z.data_zdarzenia desc;";
 
-                NpgsqlCommand myNonameQuery = new NpgsqlCommand(s);
+                NpgsqlCommand cmd = new NpgsqlCommand(s);
                 if ((!String.IsNullOrEmpty(szukanyTekst.Text) && !String.IsNullOrEmpty(opis.Text)))
-                    myNonameQuery.Parameters.Add("@opis", NpgsqlTypes.NpgsqlDbType.Varchar).Value = opis.Text;
+                    cmd.Parameters.Add("@opis", NpgsqlTypes.NpgsqlDbType.Varchar).Value = opis.Text;
 
                 if (fOperatorCheckBox.CheckState == CheckState.Checked && fOperator.SelectedIndex != -1)
-                    myNonameQuery.Parameters.Add("@operator", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)fOperator.SelectedValue;
+                    cmd.Parameters.Add("@operator", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)fOperator.SelectedValue;
                 if (fKameraCheckBox.CheckState == CheckState.Checked && fKamera.SelectedIndex != -1)
-                    myNonameQuery.Parameters.Add("@kID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)fKamera.SelectedValue;
+                    cmd.Parameters.Add("@kID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)fKamera.SelectedValue;
                 if (fKomuCheckBox.CheckState == CheckState.Checked && fKomu.SelectedIndex != -1)
-                    myNonameQuery.Parameters.Add("@komu", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)fKomu.SelectedValue;
+                    cmd.Parameters.Add("@komu", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)fKomu.SelectedValue;
                 if (fCoCheckBox.CheckState == CheckState.Checked && fCo.SelectedIndex != -1)
-                    myNonameQuery.Parameters.Add("@co", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)fCo.SelectedValue;
+                    cmd.Parameters.Add("@co", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)fCo.SelectedValue;
                 if (fKoloryCheckBox.CheckState == CheckState.Checked && fKolory.SelectedIndex != -1)
-                    myNonameQuery.Parameters.Add("@kolor", NpgsqlTypes.NpgsqlDbType.Integer).Value = (fKolory.SelectedItem as Kolor).id;
+                    cmd.Parameters.Add("@kolor", NpgsqlTypes.NpgsqlDbType.Integer).Value = (fKolory.SelectedItem as Kolor).id;
 
-                return myNonameQuery;
+                return cmd;
             }
             else if (typ == 1)
             {
@@ -118,8 +118,8 @@ namespace Stat4cctv
                          s += (i > 0 ? " , " : "") + (kamery.CheckedItems[i] as CKamera).id.ToString();
                      s += ");";
 
-                NpgsqlCommand myNonameQuery = new NpgsqlCommand(s);
-                return myNonameQuery;
+                NpgsqlCommand cmd = new NpgsqlCommand(s);
+                return cmd;
             }
             else if (typ == 2)
             {
@@ -174,8 +174,8 @@ namespace Stat4cctv
                         s += (i > 0 ? " , " : "") + (kamery.CheckedItems[i] as CKamera).id.ToString();
                     s += ");";
 
-                NpgsqlCommand myNonameQuery = new NpgsqlCommand(s);
-                return myNonameQuery;
+                NpgsqlCommand cmd = new NpgsqlCommand(s);
+                return cmd;
             }
             else if (typ == 3)
             {
@@ -231,8 +231,8 @@ namespace Stat4cctv
                         s += (i > 0 ? " , " : "") + (kamery.CheckedItems[i] as CKamera).id.ToString();
                     s += ");";
 
-                NpgsqlCommand myNonameQuery = new NpgsqlCommand(s);
-                return myNonameQuery;
+                NpgsqlCommand cmd = new NpgsqlCommand(s);
+                return cmd;
             }
             else if (typ == 4)
             {
@@ -287,8 +287,8 @@ namespace Stat4cctv
                     s += (i > 0 ? " , " : "") + (kamery.CheckedItems[i] as CKamera).id.ToString();
                 s += ");";
 
-                NpgsqlCommand myNonameQuery = new NpgsqlCommand(s);
-                return myNonameQuery;
+                NpgsqlCommand cmd = new NpgsqlCommand(s);
+                return cmd;
             }
             else if (typ == 5)
             {
@@ -348,8 +348,8 @@ namespace Stat4cctv
                         s += (i > 0 ? " , " : "") + (kamery.CheckedItems[i] as CKamera).id.ToString();
                     s += ");";
 
-                NpgsqlCommand myNonameQuery = new NpgsqlCommand(s);
-                return myNonameQuery;
+                NpgsqlCommand cmd = new NpgsqlCommand(s);
+                return cmd;
             }
             else if (typ == 6)
             {
@@ -379,16 +379,16 @@ namespace Stat4cctv
                 " and a." + aField2.Text + aComparer2.Text + " '" + aDate2.Value.ToString("yyyy-MM-dd HH:mm:ss") + "'" : "");
                 s += " group by a.id, o.login, a.data_zgloszenia, a.data_awarii, t.nazwa, a.opis, a.adnotacja  order by a.data_zgloszenia desc;";
 
-                NpgsqlCommand myNonameQuery = new NpgsqlCommand(s);
-                myNonameQuery.Parameters.Add("@uwagi", NpgsqlTypes.NpgsqlDbType.Varchar).Value = aUwagi.Text;
+                NpgsqlCommand cmd = new NpgsqlCommand(s);
+                cmd.Parameters.Add("@uwagi", NpgsqlTypes.NpgsqlDbType.Varchar).Value = aUwagi.Text;
                 if (awarieOperatorBox.SelectedIndex != -1)
-                    myNonameQuery.Parameters.Add("@oID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieOperatorBox.SelectedValue;
+                    cmd.Parameters.Add("@oID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieOperatorBox.SelectedValue;
                 if (awarieKameraBox.SelectedIndex != -1)
-                    myNonameQuery.Parameters.Add("@kID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieKameraBox.SelectedValue;
+                    cmd.Parameters.Add("@kID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieKameraBox.SelectedValue;
                 if (awarieTypBox.SelectedIndex != -1)
-                    myNonameQuery.Parameters.Add("@tID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieTypBox.SelectedValue;
+                    cmd.Parameters.Add("@tID", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)awarieTypBox.SelectedValue;
 
-                return myNonameQuery;
+                return cmd;
             }
                
 

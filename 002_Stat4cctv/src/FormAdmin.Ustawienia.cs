@@ -37,7 +37,7 @@ namespace Stat4cctv
                         Global.add_log(Global.logged_user_id, "Modyfikacja typu awarii: " + (listaTypowAwarii.SelectedItem as CTypAwarii).nazwa + " -> " + nazwaTypu.Text);
                         // Both the list and the fault-type combo are reloaded, so the edit shows
                         // up in each place that lists fault types.
-                        CTypAwarii.FillTypAwaiiListBox(ref listaTypowAwarii);
+                        CTypAwarii.FillTypAwariiListBox(ref listaTypowAwarii);
                         Global.FillTypAwariiBox(ref awarieTypBox);
                     }
                     catch (NpgsqlException )
@@ -72,7 +72,7 @@ namespace Stat4cctv
                     insertQuery.Parameters.Add("@nazwa", NpgsqlTypes.NpgsqlDbType.Varchar).Value = nazwaTypu.Text;
                     engineSQL.sql_query(insertQuery);
                 }
-                CTypAwarii.FillTypAwaiiListBox(ref listaTypowAwarii);
+                CTypAwarii.FillTypAwariiListBox(ref listaTypowAwarii);
                 Global.add_log(Global.logged_user_id, "Dodanie typu awarii: " + nazwaTypu.Text);
                 Global.FillTypAwariiBox(ref awarieTypBox);
             }
@@ -93,7 +93,7 @@ namespace Stat4cctv
                     // NpgsqlException. The catch below then handles it.
                     engineSQL.sql_query("delete from typ_awarii where id = " + (listaTypowAwarii.SelectedItem as CTypAwarii).id + ";");
                     Global.add_log(Global.logged_user_id, "Usunięcie typu awarii: " + nazwaTypu.Text);
-                    CTypAwarii.FillTypAwaiiListBox(ref listaTypowAwarii);
+                    CTypAwarii.FillTypAwariiListBox(ref listaTypowAwarii);
                     Global.FillTypAwariiBox(ref awarieTypBox);
                     
                 }
@@ -331,18 +331,18 @@ namespace Stat4cctv
         {
             try
             {
-                bool insert = false;
+                bool istnieje = false;
                 // Each tag-viewer setting follows check-then-insert-or-update, because these info
                 // keys may not exist yet. The reader is closed before the next command runs.
                 using (NpgsqlDataReader dr = engineSQL.sql_readDR("select klucz, wartosc from info where klucz = 'tagiBvmsLogin';"))
                 {
                     if (!dr.HasRows)
-                        insert = false;
+                        istnieje = false;
                     else
-                        insert = true;
+                        istnieje = true;
                     dr.Close();
                 }
-                if (!insert)
+                if (!istnieje)
                 {
                     using (var insertQuery = new NpgsqlCommand())
                     {
@@ -365,12 +365,12 @@ namespace Stat4cctv
                 using (NpgsqlDataReader dr = engineSQL.sql_readDR("select klucz, wartosc from info where klucz = 'tagiBvmsServer';"))
                 {
                     if (!dr.HasRows)
-                        insert = false;
+                        istnieje = false;
                     else
-                        insert = true;
+                        istnieje = true;
                     dr.Close();
                 }
-                if (!insert)
+                if (!istnieje)
                 {
                     using (var insertQuery = new NpgsqlCommand())
                     {
@@ -391,12 +391,12 @@ namespace Stat4cctv
                 using (NpgsqlDataReader dr = engineSQL.sql_readDR("select klucz, wartosc from info where klucz = 'tagiBvmsHaslo';"))
                 {
                     if (!dr.HasRows)
-                        insert = false;
+                        istnieje = false;
                     else
-                        insert = true;
+                        istnieje = true;
                     dr.Close();
                 }
-                if (!insert)
+                if (!istnieje)
                 {
                     using (var insertQuery = new NpgsqlCommand())
                     {
@@ -433,14 +433,14 @@ namespace Stat4cctv
         {
             try
             {
-                bool insert = false;
+                bool istnieje = false;
                 using (NpgsqlDataReader dr = engineSQL.sql_readDR("select klucz, wartosc from info where klucz = 'tagiBvms';"))
                 {
                     if (dr.HasRows)
-                        insert = true;
+                        istnieje = true;
                     dr.Close();
                 }
-                if (!insert)
+                if (!istnieje)
                 {
                     using (var insertQuery = new NpgsqlCommand())
                     {
@@ -614,17 +614,17 @@ namespace Stat4cctv
             try
             {
                 RemoteClientApi bvmsRemote = new RemoteClientApi("localhost:5394", Global.bvmsLogin, Global.bvmsPassword);
-                IList<DeviceInfo<Camera>> b = bvmsRemote.CameraManager.GetCameraInfoList();
+                IList<DeviceInfo<Camera>> kameryBvms = bvmsRemote.CameraManager.GetCameraInfoList();
                 // Sorted by name so the import list is alphabetical.
-                b = b.OrderBy(x => x.Name).ToList();
+                kameryBvms = kameryBvms.OrderBy(x => x.Name).ToList();
 
                 listaKamerZBVMS.Items.Clear();
-                for (int i = 0; i < b.Count; ++i)
+                for (int i = 0; i < kameryBvms.Count; ++i)
                 {
                     // Cameras whose logical number is already in listaKamer are left out, so only
                     // new ones are offered. An empty result means nothing is left to import.
-                    if (!ifKameraOnTheList(bvmsRemote.CameraManager.GetLogicalNumber(b[i].Device), ref listaKamer))
-                        listaKamerZBVMS.Items.Add(new CKamera(b[i].Name, bvmsRemote.CameraManager.GetLogicalNumber(b[i].Device)));
+                    if (!ifKameraOnTheList(bvmsRemote.CameraManager.GetLogicalNumber(kameryBvms[i].Device), ref listaKamer))
+                        listaKamerZBVMS.Items.Add(new CKamera(kameryBvms[i].Name, bvmsRemote.CameraManager.GetLogicalNumber(kameryBvms[i].Device)));
                 }
                 if (listaKamerZBVMS.Items.Count == 0)
                     MessageBox.Show("Lista kamer jest aktualna.", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -681,7 +681,7 @@ namespace Stat4cctv
             DateTime tmpData = DateTime.Now;
             try
             {
-                bool insert = false;
+                bool istnieje = false;
                 using (var selectQuery = new NpgsqlCommand())
                 {
                     // Only checks whether a 'data_restartu' row exists. Its stored date is not
@@ -691,12 +691,12 @@ namespace Stat4cctv
                     using (NpgsqlDataReader dr = engineSQL.sql_readDR(selectQuery))
                     {
                         if (!dr.HasRows)
-                            insert = false;
+                            istnieje = false;
                         else
-                            insert = true;
+                            istnieje = true;
                     }
                 }
-                if (!insert)
+                if (!istnieje)
                 {
                     using (var insertQuery = new NpgsqlCommand())
                     {

@@ -479,7 +479,7 @@ namespace Stat4cctv
         /// Turning the checkbox off disables the combo and refreshes at once. The query then drops
         /// the operator condition because the checkbox is no longer checked.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void fOperatorCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             if ((sender as CheckBox).CheckState == CheckState.Checked)
                 fOperator.Enabled = true;
@@ -518,7 +518,7 @@ namespace Stat4cctv
         /// The second date condition is only added to the query while this box is checked. Its
         /// controls are disabled together with it.
         /// </summary>
-        private void checkBox1_CheckedChanged_1(object sender, EventArgs e)
+        private void fANDCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             if ((sender as CheckBox).CheckState == CheckState.Checked)
             {

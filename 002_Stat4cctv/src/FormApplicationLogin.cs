@@ -100,23 +100,23 @@ namespace Stat4cctv
                 if (Global.is_global_config_exists)
                     button2.Visible = false;
 
-                using (var z = engineSQL.sql_readDR("select get_ldap();"))
+                using (var dr = engineSQL.sql_readDR("select get_ldap();"))
                 {
-                    if (z != null)
+                    if (dr != null)
                     {
-                        if (z.HasRows)
+                        if (dr.HasRows)
                         {
-                            while (z.Read())
+                            while (dr.Read())
                             {
-                                Global.ldap = z.GetBoolean(0);
+                                Global.ldap = dr.GetBoolean(0);
                             }
                         }
                     }
                     else
                         MessageBox.Show("Nie poprawnie skonfigurowane połączenie do bazy danych. \nKliknij przycisk 'Konf' i ustaw połączenie.", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                    if (z != null)
-                        z.Close();
+                    if (dr != null)
+                        dr.Close();
 
                     // tutaj sprawdzanie czy jest ldap, wtedy zaraz wykona się logowanie
                     if (Global.ldap) 

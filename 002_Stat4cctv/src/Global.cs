@@ -145,14 +145,13 @@ namespace Stat4cctv
         {
             // The assembly version is the fallback; ClickOnce installs report the deployment
             // version instead.
-            string waszka = Application.ProductVersion;
+            string wersjaAplikacji = Application.ProductVersion;
 
             if (ApplicationDeployment.IsNetworkDeployed)
             {
-                ApplicationDeployment AD = ApplicationDeployment.CurrentDeployment;
-                waszka = AD.CurrentVersion.ToString();
+                wersjaAplikacji = ApplicationDeployment.CurrentDeployment.CurrentVersion.ToString();
             }
-            return waszka;
+            return wersjaAplikacji;
         }
 
         #endregion
