@@ -59,8 +59,7 @@ namespace Ixdalin.Vms.SDK
         {
             unchecked
             {
-                var guid = Id;
-                return (guid.GetHashCode()*397) ^ ServerId.GetHashCode();
+                return (Id.GetHashCode()*397) ^ ServerId.GetHashCode();
             }
         }
 

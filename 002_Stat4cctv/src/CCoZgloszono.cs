@@ -327,7 +327,7 @@ namespace Stat4cctv
                         dr = engineSQL.sql_readDR(cmd);
                     }
                 }
-                else if (Global.ldap)
+                else
                     dr = engineSQL.sql_readDR("select get_conn_string_ldap('" + System.DirectoryServices.AccountManagement.UserPrincipal.Current.Sid.ToString() + "');");
 
                 if (dr != null)
@@ -424,7 +424,7 @@ namespace Stat4cctv
                                         while (dr.Read())
                                         {
                                             if (dr.GetString(dr.GetOrdinal("klucz")) == "wersja")
-                                                if (dr.GetString(dr.GetOrdinal("wartosc")) == "4.1")
+                                                if (dr.GetString(dr.GetOrdinal("wartosc")) == Global.wersja)
                                                     czybazaok++;
                                         }
 
@@ -477,12 +477,12 @@ namespace Stat4cctv
 
         public override string ToString()
         {
-            return nazwa.ToString() + (ukryty ? " (U)" : "");
+            return nazwa + (ukryty ? " (U)" : "");
         }
 
         public string ToShortString()
         {
-            return nazwa.ToString();
+            return nazwa;
         }
 
         public static void FillCoZgloszonoListBox(ref CheckedListBox LB)

@@ -26,12 +26,12 @@ namespace Stat4cctv
 
         public override string ToString()
         {
-            return (pelnaNazwa.ToString() + (ukryty == true ? " (U)" : "" )).ToString();
+            return pelnaNazwa + (ukryty ? " (U)" : "");
         }
 
         public string ToShortString()
         {
-            return nazwa.ToString();
+            return nazwa;
         }
 
         #region STATIC METHODS

@@ -187,12 +187,12 @@ namespace Stat4cctv
                 //sprawdzanie czy admin
                 int adminValue = 0;
                 if(cbAdmin.Checked) adminValue = 1;
-                if ((listaOperatorow.SelectedItem as COperator).superUser && Global.superAdmin == true)
+                if ((listaOperatorow.SelectedItem as COperator).superUser && Global.superAdmin)
                 {
                     adminValue = 2;
                 }
                 
-                if (!(listaOperatorow.SelectedItem as COperator).superUser || Global.superAdmin == true)
+                if (!(listaOperatorow.SelectedItem as COperator).superUser || Global.superAdmin)
                 {
                     try
                     {

@@ -66,8 +66,7 @@ namespace Stat4cctv
                     tsi.BackColor = Color.FromArgb(int.Parse(dr["R"].ToString()),
                         int.Parse(dr["G"].ToString()),
                         int.Parse(dr["B"].ToString()));
-                    int tmp = int.Parse(dr["id"].ToString());
-                    tsi.Tag = tmp;
+                    tsi.Tag = int.Parse(dr["id"].ToString());
                     tsi.MouseUp += new MouseEventHandler(ColorStripMenuItem_Click);
                 }
             } catch (NpgsqlException ne)
@@ -93,7 +92,7 @@ namespace Stat4cctv
                     // neither the log entry nor the reload happens.
                     engineSQL.sql_query("update zgloszenie set oznaczenie_kolor = " + nowy_color_id + " where id = " +
                             id_to_upd + ";");
-                    Global.add_log(Global.logged_user_id, "Zmieniono kolor zgłoszenia nr. " + id_to_upd.ToString());
+                    Global.add_log(Global.logged_user_id, "Zmieniono kolor zgłoszenia nr. " + id_to_upd);
                     fillGrid();
                 }
                 catch (NpgsqlException)

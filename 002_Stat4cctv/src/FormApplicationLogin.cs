@@ -45,7 +45,7 @@ namespace Stat4cctv
                                 Global.is_admin = false;
                         }
                     }
-                    else if (!Global.ldap)
+                    else
                     {
                         if (Security.isLoggingAsAdminCorrect(login.Text, haslo.Text) != -1)
                             Global.is_admin = true;

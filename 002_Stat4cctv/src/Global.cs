@@ -355,9 +355,9 @@ namespace Stat4cctv
                     // An id of -1 means no logged-in operator, so the operator column is left out
                     // of the insert.
                     if (osm_id == -1)
-                        cmd.CommandText = "insert into rejestr (data, tresc) values ('" + (System.DateTime.Now).ToString("yyyy-MM-dd HH:mm:ss") + "', @paramOpis );";
+                        cmd.CommandText = "insert into rejestr (data, tresc) values ('" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "', @paramOpis );";
                     else
-                        cmd.CommandText = "insert into rejestr (data, operator, tresc) values ('" + (System.DateTime.Now).ToString("yyyy-MM-dd HH:mm:ss") + "', " + osm_id.ToString() + ", @paramOpis);";
+                        cmd.CommandText = "insert into rejestr (data, operator, tresc) values ('" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "', " + osm_id.ToString() + ", @paramOpis);";
                     cmd.Parameters.Add("@paramOpis", NpgsqlTypes.NpgsqlDbType.Varchar).Value = opis;
                     engineSQL.sql_query(cmd);
                 }
@@ -381,7 +381,7 @@ namespace Stat4cctv
             #endregion
                 // No line break is written after an entry, so consecutive fallback entries run
                 // together on one line.
-                File.AppendAllText(wynik, (System.DateTime.Now).ToString("yyyy-MM-dd HH:mm:ss") + ", " + opis.ToString());
+                File.AppendAllText(wynik, System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + ", " + opis);
             }
         }
 
@@ -396,23 +396,21 @@ namespace Stat4cctv
         #region SelectKameryCheckBox()
         public static void SelectKameryCheckBox(object zdarzenie_ID, ref CheckedListBox CBox)
         {
-            CheckedListBox grid = CBox;
-
             using (NpgsqlDataReader dr = engineSQL.sql_readDR("select zk.id_kamery as id_kamery from zgloszenia_kamery zk where zk.id_zgloszenia = " + Convert.ToInt64(zdarzenie_ID).ToString()))
             {
                 // All boxes are cleared first so ticks from a previously shown record do not
                 // remain.
-                for (int i = 0; i < grid.Items.Count; i++)
-                    grid.SetItemChecked(i, false);
+                for (int i = 0; i < CBox.Items.Count; i++)
+                    CBox.SetItemChecked(i, false);
                 if (dr != null)
                     if (dr.HasRows)
                         while (dr.Read())
                         {
                             // Each camera id from the database is matched against every list item;
                             // ids with no visible camera in the list are ignored.
-                            for (int i = 0; i < grid.Items.Count; i++)
-                                if (((grid.Items[i] as CKamera).id == dr.GetInt32(dr.GetOrdinal("id_kamery"))))
-                                    grid.SetItemChecked(i, true);
+                            for (int i = 0; i < CBox.Items.Count; i++)
+                                if (((CBox.Items[i] as CKamera).id == dr.GetInt32(dr.GetOrdinal("id_kamery"))))
+                                    CBox.SetItemChecked(i, true);
                         }
 
                 if (dr != null)
@@ -424,11 +422,9 @@ namespace Stat4cctv
         #region FillKameryCheckList()
         public static void FillKameryCheckList(ref CheckedListBox CBox)
         {
-            CheckedListBox grid = CBox;
-
             // The list is emptied before loading so repeated calls do not duplicate cameras.
             // Hidden cameras are left out.
-            grid.Items.Clear();
+            CBox.Items.Clear();
 
             using (NpgsqlDataReader dr = engineSQL.sql_readDR("select id, lokalizacja, nr from kamera where ukryty = 0 order by nr"))
             {
@@ -436,7 +432,7 @@ namespace Stat4cctv
                     if (dr.HasRows)
                         while (dr.Read())
                         {
-                            grid.Items.Add(new CKamera(
+                            CBox.Items.Add(new CKamera(
                                 dr.GetInt32(dr.GetOrdinal("id")),
                                 dr.GetString(dr.GetOrdinal("lokalizacja")),
                                 dr.GetInt32(dr.GetOrdinal("nr"))
@@ -499,13 +495,12 @@ namespace Stat4cctv
         #region FillKameryBox()
         public static void FillKameryBox(ref ComboBox CBox)
         {
-            ComboBox grid = CBox;
             DataSet ds = engineSQL.sql_readDS("select id, (nr || ' - ' || lokalizacja) as nazwa_kamery from kamera where ukryty = 0 order by nr");
             if (ds != null)
             {
-                grid.DisplayMember = "nazwa_kamery";
-                grid.ValueMember = "id";
-                grid.DataSource = ds.Tables[0];
+                CBox.DisplayMember = "nazwa_kamery";
+                CBox.ValueMember = "id";
+                CBox.DataSource = ds.Tables[0];
             }
             else
                 MessageBox.Show("Nie udało się odczytać kamer!", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -540,15 +535,14 @@ namespace Stat4cctv
         /// <param name="bezSystemowych">czy mają się pokazać kolory systemowe (w trybie użytkownika na false)</param>
         public static void FillKoloryBox(ref ComboBox CBox, bool bezSystemowych)
         {
-            ComboBox ComboBox = CBox;
-            ComboBox.Items.Clear();
+            CBox.Items.Clear();
             // With bezSystemowych set, colours whose znaczenie is an empty string are excluded.
             using (NpgsqlDataReader dr = engineSQL.sql_readDR("select id, r, g, b, znaczenie from kolor " + (bezSystemowych ? " where znaczenie NOT LIKE '' " : " ") + ";"))
             {
                 if (dr.HasRows)
                     while (dr.Read())
                     {
-                        ComboBox.Items.Add(new Kolor(
+                        CBox.Items.Add(new Kolor(
                             dr.GetInt32(dr.GetOrdinal("id")),
                             dr.GetInt32(dr.GetOrdinal("r")),
                             dr.GetInt32(dr.GetOrdinal("g")),
@@ -564,13 +558,12 @@ namespace Stat4cctv
         #region FillTypAwariiBox
         public static void FillTypAwariiBox(ref ComboBox CBox)
         {
-            ComboBox ComboBox = CBox;
             DataSet ds = engineSQL.sql_readDS("select id, nazwa from typ_awarii where ukryty = 0");
             if (ds != null)
             {
-                ComboBox.DisplayMember = "nazwa";
-                ComboBox.ValueMember = "id";
-                ComboBox.DataSource = ds.Tables[0];
+                CBox.DisplayMember = "nazwa";
+                CBox.ValueMember = "id";
+                CBox.DataSource = ds.Tables[0];
             }
             else
                 MessageBox.Show("Nie udało sie odczytać typów awarii!", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -579,8 +572,7 @@ namespace Stat4cctv
         #region SelectTypAwariiBox
         public static void SelectTypAwariiBox(object selectItem, ref ComboBox CBox)
         {
-            ComboBox ComboBox = CBox;
-            ComboBox.SelectedValue = selectItem;
+            CBox.SelectedValue = selectItem;
         }
         #endregion
 
@@ -588,32 +580,29 @@ namespace Stat4cctv
         #region SelectOperatorzyBox
         public static void SelectOperatorzyBox(object selectItem, ref ComboBox CBox)
         {
-            ComboBox ComboBox = CBox;
-            ComboBox.SelectedValue = selectItem;
+            CBox.SelectedValue = selectItem;
         }
         #endregion
         #region SelectOperatorzyLabel
         public static void SelectOperatorzyLabel(object selectItem, ref Label CLabel)
         {
-            Label label = CLabel;
-            label.Text = selectItem.ToString();
+            CLabel.Text = selectItem.ToString();
         }
         #endregion
         #region FillOperatorzyBox
         public static void FillOperatorzyBox(ref ComboBox CBox, bool pokaz_ukrytych)
         {
-            ComboBox ComboBox = CBox;
             DataSet ds = null;
             if (!pokaz_ukrytych)
                 ds = engineSQL.sql_readDS("select id, login from operator where ukryty = 0 order by nr");
-            else if (pokaz_ukrytych)
+            else
                 ds = engineSQL.sql_readDS("select id, login from operator order by nr");
 
             if (ds != null)
             {
-                ComboBox.DisplayMember = "login";
-                ComboBox.ValueMember = "id";
-                ComboBox.DataSource = ds.Tables[0];
+                CBox.DisplayMember = "login";
+                CBox.ValueMember = "id";
+                CBox.DataSource = ds.Tables[0];
             }
             else
                 MessageBox.Show("Nie udało sie odczytać operatorów!", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -622,18 +611,17 @@ namespace Stat4cctv
         #region FillOperatorzyZNazwaBox
         public static void FillOperatorzyZNazwaBox(ref ComboBox CBox, bool pokaz_ukrytych)
         {
-            ComboBox ComboBox = CBox;
             DataSet ds = null;
             if (!pokaz_ukrytych)
                 ds = engineSQL.sql_readDS("select id, nazwa from operator where ukryty = 0 order by nr");
-            else if (pokaz_ukrytych)
+            else
                 ds = engineSQL.sql_readDS("select id, nazwa from operator order by nr");
 
             if (ds != null)
             {
-                ComboBox.DisplayMember = "nazwa";
-                ComboBox.ValueMember = "id";
-                ComboBox.DataSource = ds.Tables[0];
+                CBox.DisplayMember = "nazwa";
+                CBox.ValueMember = "id";
+                CBox.DataSource = ds.Tables[0];
             }
             else
                 MessageBox.Show("Nie udało sie odczytać nazw operatorów!", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -643,14 +631,12 @@ namespace Stat4cctv
         #region SelectCoZgloszonoBox
         public static void SelectCoZgloszonoBox(object selectItem, ref ComboBox CBox)
         {
-            ComboBox ComboBox = CBox;
-            ComboBox.SelectedValue = selectItem;
+            CBox.SelectedValue = selectItem;
         }
         #endregion
         #region FillCoZgloszonoBox
         public static void FillCoZgloszonoBox(ref ComboBox CBox, bool pokaz_ukryte)
         {
-            ComboBox ComboBox = CBox;
             DataSet ds;
             if(!pokaz_ukryte)
                 ds = engineSQL.sql_readDS("select id, nazwa from co_zgloszono where ukryty = 0 order by kolejnosc asc;");
@@ -658,9 +644,9 @@ namespace Stat4cctv
                 ds = engineSQL.sql_readDS("select id, nazwa from co_zgloszono order by kolejnosc asc;");
            if (ds != null)
             {
-                ComboBox.DisplayMember = "nazwa";
-                ComboBox.ValueMember = "id";
-                ComboBox.DataSource = ds.Tables[0];
+                CBox.DisplayMember = "nazwa";
+                CBox.ValueMember = "id";
+                CBox.DataSource = ds.Tables[0];
             }
             else
                 MessageBox.Show("Nie udało sie odczytać CoZgłoszono!", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -707,7 +693,6 @@ namespace Stat4cctv
         #region FillKomuZgloszonoBox
         public static void FillKomuZgloszonoBox(ref ComboBox CBox, bool pokaz_ukryte)
         {
-            ComboBox ComboBox = CBox;
             DataSet ds;
             if (!pokaz_ukryte)
                 ds = engineSQL.sql_readDS("select id, nazwa from komu_zgloszono where ukryty = 0 order by kolejnosc asc;");
@@ -715,9 +700,9 @@ namespace Stat4cctv
                 ds = engineSQL.sql_readDS("select id, nazwa from komu_zgloszono order by kolejnosc asc;");
             if (ds != null)
             {
-                ComboBox.DisplayMember = "nazwa";
-                ComboBox.ValueMember = "id";
-                ComboBox.DataSource = ds.Tables[0];
+                CBox.DisplayMember = "nazwa";
+                CBox.ValueMember = "id";
+                CBox.DataSource = ds.Tables[0];
             }
             else
                 MessageBox.Show("Nie udało sie odczytać KomuZgłoszono!", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -125,7 +125,7 @@ namespace Stat4cctv
                             {
                                 // Hash the input.
                                 using (MD5 md5Hash = MD5.Create())
-                                if (VerifyMd5Hash(md5Hash, passwd, reader.GetString(reader.GetOrdinal("haslo"))) == true)
+                                if (VerifyMd5Hash(md5Hash, passwd, reader.GetString(reader.GetOrdinal("haslo"))))
                                 {
                                     md5Hash.Clear();
                                     return reader.GetInt32(reader.GetOrdinal("id"));
@@ -153,7 +153,7 @@ namespace Stat4cctv
                     if (reader.HasRows)
                         while (reader.Read())
                         {
-                            Global.koniecznosc_zmiany_hasla = reader.GetInt32(reader.GetOrdinal("konieczna_zmiana_hasla")) == 1 ? true : false;
+                            Global.koniecznosc_zmiany_hasla = reader.GetInt32(reader.GetOrdinal("konieczna_zmiana_hasla")) == 1;
 
                             if (reader.GetInt32(reader.GetOrdinal("admin")) > 0)
                             {
@@ -182,10 +182,10 @@ namespace Stat4cctv
                         {
                             // Hash the input.
                             using (MD5 md5Hash = MD5.Create())
-                            if (VerifyMd5Hash(md5Hash, passwd, reader.GetString(reader.GetOrdinal("haslo"))) == true)
+                            if (VerifyMd5Hash(md5Hash, passwd, reader.GetString(reader.GetOrdinal("haslo"))))
                             {
                                 md5Hash.Clear();
-                                Global.koniecznosc_zmiany_hasla = reader.GetInt32(reader.GetOrdinal("konieczna_zmiana_hasla")) == 1 ? true : false;
+                                Global.koniecznosc_zmiany_hasla = reader.GetInt32(reader.GetOrdinal("konieczna_zmiana_hasla")) == 1;
 
                                 if (reader.GetInt32(reader.GetOrdinal("admin")) > 0)
                                 {
