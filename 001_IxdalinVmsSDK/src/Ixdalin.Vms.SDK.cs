@@ -129,23 +129,23 @@ namespace Ixdalin.Vms.SDK
 		/// Exports footage from all the specified cameras.
 		/// All the data on these cameras in the given period will be exported.
 		/// </summary>
-		/// <param name=" cameras">List spesifying the cameras from which the footage will be exported.</param>
-		/// <param name=" from">Start date for the export. Either this or "to" must be the earliest recording time on any of the exported cameras. Time is given as UTC.</param>
-		/// <param name=" to">End date for the export. Either this or "from" must be the latest recording time on any of the exported cameras. Time is given as UTC.</param>
-		/// <param name=" targetDirectory">Path to the directory were the exported files will be placed. Each cameras will get its own folder.</param>
-		/// <param name=" name">Sets the filename of the different cameras.</param>
+		/// <param name="cameras">List spesifying the cameras from which the footage will be exported.</param>
+		/// <param name="from">Start date for the export. Either this or "to" must be the earliest recording time on any of the exported cameras. Time is given as UTC.</param>
+		/// <param name="to">End date for the export. Either this or "from" must be the latest recording time on any of the exported cameras. Time is given as UTC.</param>
+		/// <param name="targetDirectory">Path to the directory were the exported files will be placed. Each cameras will get its own folder.</param>
+		/// <param name="name">Sets the filename of the different cameras.</param>
 		void ExportNative(Camera[] cameras, System.DateTime from, System.DateTime to, string targetDirectory, string name);
 		
 		/// <summary>
 		/// Exports footage from all the specified cameras as ASF.
 		/// All the data on these cameras in the given period will be exported.
 		/// </summary>
-		/// <param name=" cameras">List spesifying the cameras from which the footage will be exported.</param>
-		/// <param name=" from">Start date for the export. Either this or "to" must be the earliest recording time on any of the exported cameras. Time is given as UTC.</param>
-		/// <param name=" to">End date for the export. Either this or "from" must be the latest recording time on any of the exported cameras. Time is given as UTC.</param>
-		/// <param name=" targetDirectory">Path to the directory were the exported files will be placed. Each cameras will get its own folder.</param>
-		/// <param name=" name">Sets the filename of the different cameras.</param>
-		/// <param name=" quality">Quality of the exported footage.</param>
+		/// <param name="cameras">List spesifying the cameras from which the footage will be exported.</param>
+		/// <param name="from">Start date for the export. Either this or "to" must be the earliest recording time on any of the exported cameras. Time is given as UTC.</param>
+		/// <param name="to">End date for the export. Either this or "from" must be the latest recording time on any of the exported cameras. Time is given as UTC.</param>
+		/// <param name="targetDirectory">Path to the directory were the exported files will be placed. Each cameras will get its own folder.</param>
+		/// <param name="name">Sets the filename of the different cameras.</param>
+		/// <param name="quality">Quality of the exported footage.</param>
 		void ExportAsf(Camera[] cameras, System.DateTime from, System.DateTime to, string targetDirectory, string name, AsfQuality quality);
 		
 		/// <summary>
@@ -269,7 +269,7 @@ namespace Ixdalin.Vms.SDK
 		/// <summary>
 		/// Resets the monitor wall.
 		/// </summary>
-		/// <param name=" monitorNr">1-based monitor number.</param>
+		/// <param name="monitorNr">1-based monitor number.</param>
 		void ResetMonitor(int monitorNr);
 		
 		/// <summary>
@@ -323,7 +323,7 @@ namespace Ixdalin.Vms.SDK
 		/// <summary>
 		/// Closes an ImagePane.
 		/// </summary>
-		/// <param name=" pane">An image pane.</param>
+		/// <param name="pane">An image pane.</param>
 		void CloseImagePane(ImagePane pane);
 		
 		/// <summary>
